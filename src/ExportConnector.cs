@@ -1,4 +1,5 @@
 using CB.Common;
+using GALRANIA.Common;
 
 namespace CB_BookletSplitter_3._3
 {
@@ -511,7 +512,7 @@ namespace CB_BookletSplitter_3._3
 					if (stamp)
 						tif.Bitmap = tif.Bitmap.Stamp();
 					if (!String.IsNullOrEmpty(description))
-						tif.Description = string.Format("Part {0}/{1} of {2}", i, parts, tif.Description);
+						tif.Description = string.Format("Part {0}/{1} of {2}", i + 1, parts, description);
 					tif.Save(fileName[i]);
 				}
 			}
