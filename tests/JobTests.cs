@@ -78,7 +78,8 @@ namespace BookletSplitter.Tests
 				}
 				stream.Position = 0;
 				read = SplitterSettings.Deserialize(ExportConnector.StringId, stream);
-				Assert.Equal(SplitterSettings.SelectionType.List, read.DocumentList == "2" ? read.DocumentSelection : SplitterSettings.SelectionType.All);
+				Assert.Equal(SplitterSettings.SelectionType.List, read.DocumentSelection);
+				Assert.Equal("2", read.DocumentList);
 				Assert.Equal(300, read.Resolution);
 				Assert.Equal(new[] { false, false, false, true }, read.DeleteCover);
 				Assert.Equal(version == 1, read.DeleteBlanks);
