@@ -138,8 +138,8 @@ namespace BookletSplitter.Tests
 		{
 			Scans.Export(Scans.Settings(), Scans.Batch(Booklet));
 
-			List<IPage> pages = Assert.Single(RecordingConnector.Documents);
-			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, pages.Select(page => ((RecordedPage)page).Id));
+			List<RecordedPage> pages = Assert.Single(RecordingConnector.Documents);
+			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, pages.Select(page => page.Id));
 			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, pages.Select(page => page.Number));
 			// A sheet holds at most two pages.
 			Assert.Equal(new[] { 1, 1, 2, 2, 3, 3, 4, 4 }, pages.Select(page => page.SheetNumber));

@@ -110,26 +110,23 @@ namespace BookletSplitter.Tests
 		{
 			Export(settings, batch);
 			List<string> documents = new List<string>();
-			foreach (List<IPage> pages in RecordingConnector.Documents)
-				documents.Add(string.Join(",", pages.ConvertAll(page => ((RecordedPage)page).Id)));
+			foreach (List<RecordedPage> pages in RecordingConnector.Documents)
+				documents.Add(string.Join(",", pages.ConvertAll(page => page.Id)));
 			return documents;
 		}
 	}
 
-	internal class RecordedPage : IPage
+	/// <summary>A released page: its numbers, and the number marked on it.</summary>
+	internal class RecordedPage
 	{
-		public int Number { get; set; }
-		public int SheetNumber { get; set; }
-		public DateTime CreationDateTime { get; set; }
-		public string OutputFileName { get; set; }
-		public int Id { get; set; }
+		internal int Number, SheetNumber, Id;
 	}
 
 	/// <summary>A multipage connector that keeps what it is given, read while the files exist.</summary>
 	public class RecordingConnector : IReleaseScript2
 	{
 		internal static readonly Guid ConnectorId = new Guid("5b8f5f8e-1c7a-4c1e-9d38-2f4a1f0a7b11");
-		internal static readonly List<List<IPage>> Documents = new List<List<IPage>>();
+		internal static readonly List<List<RecordedPage>> Documents = new List<List<RecordedPage>>();
 
 		public Guid Id { get { return ConnectorId; } }
 		public string Name { get { return "Recording"; } }
@@ -145,11 +142,11 @@ namespace BookletSplitter.Tests
 
 		public void Release(IDocument doc)
 		{
-			List<IPage> pages = new List<IPage>();
+			List<RecordedPage> pages = new List<RecordedPage>();
 			for (int i = 1; i <= doc.PageCount; i++)
 			{
 				IPage page = doc.GetPage(i);
-				pages.Add(new RecordedPage { Number = page.Number, SheetNumber = page.SheetNumber, OutputFileName = page.OutputFileName, Id = Scans.PageId(page.OutputFileName) });
+				pages.Add(new RecordedPage { Number = page.Number, SheetNumber = page.SheetNumber, Id = Scans.PageId(page.OutputFileName) });
 			}
 			Documents.Add(pages);
 		}
