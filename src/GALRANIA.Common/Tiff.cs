@@ -20,10 +20,17 @@ namespace GALRANIA.Common
 		public Tiff(string fileName)
 		{
 			// The file is read into memory so that it is not locked while the bitmap lives.
-			m_Bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName)));
-			foreach (PropertyItem item in m_Bitmap.PropertyItems)
-				if (ImageDescriptionTag == item.Id)
-					Description = Encoding.ASCII.GetString(item.Value).TrimEnd('\0');
+			using (Bitmap decoded = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName))))
+			{
+				foreach (PropertyItem item in decoded.PropertyItems)
+					if (ImageDescriptionTag == item.Id)
+						Description = Encoding.ASCII.GetString(item.Value).TrimEnd('\0');
+				// A 32-bit copy: under Mono a PictureBox draws no 24-bit bitmap, which TIFF files decode to.
+				m_Bitmap = new Bitmap(decoded);
+				// A file may give no resolution (0), which SetResolution refuses; the copy keeps 0 then.
+				if (0 < decoded.HorizontalResolution)
+					m_Bitmap.SetResolution(decoded.HorizontalResolution, decoded.VerticalResolution);
+			}
 		}
 
 		public Bitmap Bitmap { get { return m_Bitmap; } set { SetBitmap(value, false); } }

@@ -69,7 +69,8 @@ namespace DevExpress.Utils
 
 		public ToolTipController(IContainer container)
 		{
-			m_ToolTip = new ToolTip(container);
+			// ShowAlways: without a window manager no form is ever the active one.
+			m_ToolTip = new ToolTip(container) { ShowAlways = true };
 		}
 
 		public int AutoPopDelay { get { return m_ToolTip.AutoPopDelay; } set { m_ToolTip.AutoPopDelay = value; } }
