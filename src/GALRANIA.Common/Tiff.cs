@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using BitMiracle.LibTiff.Classic;
@@ -19,8 +18,8 @@ namespace GALRANIA.Common
 
 		public Tiff(string fileName)
 		{
-			// The file is read into memory so that it is not locked while the bitmap lives.
-			using (Bitmap decoded = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName))))
+			// The decoded bitmap, and with it the file's lock, lives only until it is copied.
+			using (Bitmap decoded = new Bitmap(fileName))
 			{
 				foreach (PropertyItem item in decoded.PropertyItems)
 					if (ImageDescriptionTag == item.Id)
