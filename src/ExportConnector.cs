@@ -90,7 +90,8 @@ namespace CB_BookletSplitter_3._3
 					throw new Exception(@"Export cancelled by user.");
 			}
 
-			// Per-batch counters are reset here; m_FirstOfBatch is reset only in StartRelease.
+			// Per-batch counters are reset here, so each batch has its own first book.
+			m_FirstOfBatch = true;
 			m_SheetNumber = 0;
 			m_SelectedDocuments = null;
 			if (SplitterSettings.SelectionType.List == m_Settings.DocumentSelection)
@@ -199,8 +200,7 @@ namespace CB_BookletSplitter_3._3
 			// The temp directory must be open before any document is split, because split images
 			// and their blank-level files are written there.
 			TempDirectory.Open(StringId, 889999999);
-			// This is set only once per release, not per batch, so the FirstBook selection applies
-			// to the first selected book since StartRelease.
+			// StartBatch sets this again for each batch.
 			m_FirstOfBatch = true;
 			return m_SubConnector.StartRelease(exporters, indexFields, releaseData, licenseData);
 		}

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using CB_BookletSplitter_3._3;
 using FolderExport;
 using GALRANIA.Common;
@@ -184,6 +186,78 @@ namespace BookletSplitter.Tests
 				Environment.SetEnvironmentVariable("EXPRESS_SERIAL_NUMBER", null);
 				Environment.SetEnvironmentVariable("EXPRESS_LICENSE_LEVEL", null);
 			}
+		}
+
+		[Fact]
+		public void SetupKeepsAValidChoiceOnOK()
+		{
+			SplitterSettings settings = Scans.Settings();
+			// A connector that is not installed: none is selected in the dialog.
+			settings.Connector = Guid.NewGuid();
+			int messages = SetupDialog(settings,
+				dialog => { ((TabControl)Field(dialog, "tab")).SelectedTab = (TabPage)Field(dialog, "tabExport"); Click(dialog, "btnSubExportSetup"); },
+				dialog => { dialog.OfResolution = true; Field(dialog, "lstResolution").Text = "300"; Click(dialog, "btnOK"); },
+				dialog => { dialog.Connector = RecordingConnector.ConnectorId; Field(dialog, "lstResolution").Text = "abc"; Click(dialog, "btnOK"); },
+				dialog => { Field(dialog, "lstResolution").Text = "300"; Click(dialog, "btnOK"); });
+			// Setup without a connector, and OK without a connector or with an unreadable resolution, are refused with a message.
+			Assert.Equal(3, messages);
+			Assert.Equal(RecordingConnector.ConnectorId, settings.Connector);
+			Assert.True(settings.OfResolution);
+			Assert.Equal(300, settings.Resolution);
+		}
+
+		/// <summary>Runs the setup as the host does, taking one step a timer tick while another timer closes each message box shown.</summary>
+		/// <returns>The number of message boxes shown.</returns>
+		private static int SetupDialog(SplitterSettings settings, params Action<CB_BookletSplitter_3._3.Dialogs.SetupDialog>[] steps)
+		{
+			Queue<Action<CB_BookletSplitter_3._3.Dialogs.SetupDialog>> queue = new Queue<Action<CB_BookletSplitter_3._3.Dialogs.SetupDialog>>(steps);
+			int messages = 0;
+			Exception error = null;
+			// A timer does not tick again while its own handler runs, so a step waiting on a message box needs the second one.
+			using (Timer stepper = new Timer { Interval = 200 })
+			using (Timer closer = new Timer { Interval = 200 })
+			{
+				stepper.Tick += (sender, e) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.OfType<CB_BookletSplitter_3._3.Dialogs.SetupDialog>().FirstOrDefault();
+					if (null == dialog)
+						return;
+					try
+					{
+						if (0 < queue.Count)
+							queue.Dequeue()(dialog);
+						else
+							dialog.Close();
+					}
+					catch (Exception x) { error = x; dialog.Close(); }
+				};
+				closer.Tick += (sender, e) =>
+				{
+					// Tooltip windows are forms too, but only a message box is modal over the dialog.
+					Form box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && !(form is CB_BookletSplitter_3._3.Dialogs.SetupDialog));
+					if (null != box)
+					{
+						messages++;
+						box.Close();
+					}
+				};
+				stepper.Start();
+				closer.Start();
+				settings.Setup(ExportConnector.StringId, new List<IExporter>(), null, new Dictionary<string, string>(), new KofaxExpress.Application());
+			}
+			if (null != error)
+				throw error;
+			return messages;
+		}
+
+		private static Control Field(Form dialog, string name)
+		{
+			return (Control)dialog.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+		}
+
+		private static void Click(Form dialog, string button)
+		{
+			((Button)Field(dialog, button)).PerformClick();
 		}
 
 		[Fact]

@@ -97,6 +97,8 @@ namespace BookletSplitter.Tests
 			settings.DocumentSelection = SplitterSettings.SelectionType.FirstBook;
 			settings.ImageSelection = SplitterSettings.SelectionType.FirstBook;
 			Assert.Equal(new[] { "9", "1,2,9,7", "3" }, Scans.Released(settings, batch));
+			// Each batch of a release has its own first booklet.
+			Assert.Equal(new[] { "9", "1,2,9,7", "3", "9", "1,2,9,7", "3" }, Scans.Released(settings, batch, batch));
 		}
 
 		[Fact]

@@ -91,8 +91,8 @@ namespace BookletSplitter.Tests
 			return settings;
 		}
 
-		/// <summary>Exports the batch as the host does, through a connector given these settings.</summary>
-		internal static void Export(SplitterSettings settings, string batch)
+		/// <summary>Exports the batches in one release as the host does, through a connector given these settings.</summary>
+		internal static void Export(SplitterSettings settings, params string[] batches)
 		{
 			ExportConnector connector = new ExportConnector();
 			using (MemoryStream stream = new MemoryStream())
@@ -102,13 +102,13 @@ namespace BookletSplitter.Tests
 				connector.DeserializeSettings(stream);
 			}
 			RecordingConnector.Documents.Clear();
-			Program.Export(connector, new Batch(batch), new KofaxExpress.Application());
+			Program.Export(connector, new KofaxExpress.Application(), Array.ConvertAll(batches, batch => (IBatch)new Batch(batch)));
 		}
 
 		/// <returns>Each released document's page numbers, as marked on them, joined with commas.</returns>
-		internal static List<string> Released(SplitterSettings settings, string batch)
+		internal static List<string> Released(SplitterSettings settings, params string[] batches)
 		{
-			Export(settings, batch);
+			Export(settings, batches);
 			List<string> documents = new List<string>();
 			foreach (List<RecordedPage> pages in RecordingConnector.Documents)
 				documents.Add(string.Join(",", pages.ConvertAll(page => page.Id)));

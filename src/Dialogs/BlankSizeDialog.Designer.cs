@@ -375,9 +375,9 @@ namespace CB_BookletSplitter_3._3.Dialogs
                 nColorLevel = int.Parse(e.Node[0].ToString(), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
             }
             catch (System.FormatException)
-            { }
+            { return; }
             catch (System.OverflowException)
-            { }
+            { return; }
 
             if (nLevel >= nColorLevel)
             {

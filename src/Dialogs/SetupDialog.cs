@@ -257,6 +257,11 @@ namespace CB_BookletSplitter_3._3.Dialogs
 
         private void btnSubExportSetup_Click(object sender, EventArgs e)
         {
+            if (null == lstConnector.SelectedItem)
+            {
+                XtraMessageBox.Show("Please select an export connector.", Text);
+                return;
+            }
             // Settings for the chosen connector are read from the dictionary, edited in its own
             // setup, and written back. SerializeConnector takes the field by ref, so it may
             // replace the dictionary, and ConnectorSettings then returns the new one.
@@ -333,6 +338,23 @@ namespace CB_BookletSplitter_3._3.Dialogs
                         txtHeightMin.Focus();
                         throw new Exception("The minimum height must be smaller than the maximum height.");
                     }
+                }
+
+                // The caller reads Resolution after OK, even when its check box is off.
+                int resolution;
+                if (!int.TryParse(lstResolution.Text, out resolution))
+                {
+                    tab.SelectedTabPage = tabSelection;
+                    lstResolution.Focus();
+                    throw new Exception("Invalid resolution.");
+                }
+
+                // The caller reads Connector after OK, in either mode.
+                if (null == lstConnector.SelectedItem)
+                {
+                    tab.SelectedTabPage = tabExport;
+                    lstConnector.Focus();
+                    throw new Exception("Please select an export connector.");
                 }
 
                 DialogResult = DialogResult.OK;

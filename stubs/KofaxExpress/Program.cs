@@ -32,7 +32,7 @@ namespace KofaxExpress
 				using (Stream input = File.Exists(args[1]) ? File.OpenRead(args[1]) : (Stream)new MemoryStream())
 					connector.DeserializeSettings(input);
 				if ("export" == args[0])
-					Export(connector, new Batch(args[2]), new Application());
+					Export(connector, new Application(), new Batch(args[2]));
 				else
 				{
 					Step("Setup");
@@ -50,8 +50,8 @@ namespace KofaxExpress
 			}
 		}
 
-		/// <summary>Releases the batch as the host does, ending the batch and the release with the result it saw.</summary>
-		internal static void Export(IReleaseScript2 connector, IBatch batch, IApplication application)
+		/// <summary>Releases the batches in one release as the host does, ending each batch and the release with the result it saw.</summary>
+		internal static void Export(IReleaseScript2 connector, IApplication application, params IBatch[] batches)
 		{
 			Step(String.Format("{0}: {1}", connector.Name, connector.Description));
 			if (!connector.IsSupported(ReleaseMode.MultipageConnector))
@@ -64,21 +64,24 @@ namespace KofaxExpress
 			ReleaseResult result = ReleaseResult.NoError;
 			try
 			{
-				Step(String.Format("StartBatch {0}: {1} documents", batch.Name, batch.DocumentCount));
-				object batchHandle = connector.StartBatch(batch);
-				try
+				foreach (IBatch batch in batches)
 				{
-					for (int i = 1; i <= batch.DocumentCount; i++)
+					Step(String.Format("StartBatch {0}: {1} documents", batch.Name, batch.DocumentCount));
+					object batchHandle = connector.StartBatch(batch);
+					try
 					{
-						Step(String.Format("Release document {0}: {1} images", i, batch.GetDocument(i).PageCount));
-						connector.Release(batch.GetDocument(i));
+						for (int i = 1; i <= batch.DocumentCount; i++)
+						{
+							Step(String.Format("Release document {0}: {1} images", i, batch.GetDocument(i).PageCount));
+							connector.Release(batch.GetDocument(i));
+						}
 					}
-				}
-				catch { result = ReleaseResult.InternalError; throw; }
-				finally
-				{
-					Step("EndBatch " + result);
-					connector.EndBatch(batch, batchHandle, result);
+					catch { result = ReleaseResult.InternalError; throw; }
+					finally
+					{
+						Step("EndBatch " + result);
+						connector.EndBatch(batch, batchHandle, result);
+					}
 				}
 			}
 			catch { result = ReleaseResult.InternalError; throw; }
