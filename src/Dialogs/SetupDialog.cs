@@ -251,8 +251,7 @@ namespace CB_BookletSplitter_3._3.Dialogs
 
         private void chkResolution_CheckedChanged(object sender, EventArgs e)
         {
-            var ofResolution = ((CheckEdit)sender).Checked;
-            lstResolution.Enabled = ofResolution;
+            lstResolution.Enabled = ((CheckEdit)sender).Checked;
         }
 
         private void btnSubExportSetup_Click(object sender, EventArgs e)
@@ -341,8 +340,7 @@ namespace CB_BookletSplitter_3._3.Dialogs
                 }
 
                 // The caller reads Resolution after OK, even when its check box is off.
-                int resolution;
-                if (!int.TryParse(lstResolution.Text, out resolution))
+                if (!int.TryParse(lstResolution.Text, out _))
                 {
                     tab.SelectedTabPage = tabSelection;
                     lstResolution.Focus();
@@ -438,9 +436,9 @@ namespace CB_BookletSplitter_3._3.Dialogs
         private void radExport_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The connector type and its setup matter only in Production mode.
-            var p = 1 == radExport.SelectedIndex;
+            var production = 1 == radExport.SelectedIndex;
             foreach (Control c in new Control[] { lblType, lstConnector, btnSubExportSetup })
-                c.Enabled = p;
+                c.Enabled = production;
         }
 
         private void chkDeleteBlanks_CheckedChanged(object sender, EventArgs e)
