@@ -547,8 +547,8 @@ namespace CB_BookletSplitter_3._3.Dialogs
             this.lblConnectorInfo = new DevExpress.XtraEditors.LabelControl();
             this.lstConnector = new DevExpress.XtraEditors.ComboBoxEdit();
             this.imgBooklet = new System.Windows.Forms.PictureBox();
-            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.lblScan = new DevExpress.XtraEditors.LabelControl();
+            this.lblExport = new DevExpress.XtraEditors.LabelControl();
             this.imgBeforeSplit = new System.Windows.Forms.PictureBox();
             this.imgAfterSplit = new System.Windows.Forms.PictureBox();
             this.tab = new DevExpress.XtraTab.XtraTabControl();
@@ -1131,27 +1131,27 @@ namespace CB_BookletSplitter_3._3.Dialogs
             this.imgBooklet.TabIndex = 6;
             this.imgBooklet.TabStop = false;
             // 
-            // labelControl1
+            // lblScan
             // 
-            this.labelControl1.Appearance.Options.UseTextOptions = true;
-            this.labelControl1.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.labelControl1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl1.Location = new System.Drawing.Point(36, 117);
-            this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(45, 13);
-            this.labelControl1.TabIndex = 1;
-            this.labelControl1.Text = "Scan";
+            this.lblScan.Appearance.Options.UseTextOptions = true;
+            this.lblScan.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblScan.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.lblScan.Location = new System.Drawing.Point(36, 117);
+            this.lblScan.Name = "lblScan";
+            this.lblScan.Size = new System.Drawing.Size(45, 13);
+            this.lblScan.TabIndex = 1;
+            this.lblScan.Text = "Scan";
             // 
-            // labelControl2
+            // lblExport
             // 
-            this.labelControl2.Appearance.Options.UseTextOptions = true;
-            this.labelControl2.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.labelControl2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl2.Location = new System.Drawing.Point(36, 177);
-            this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new System.Drawing.Size(45, 13);
-            this.labelControl2.TabIndex = 2;
-            this.labelControl2.Text = "Export";
+            this.lblExport.Appearance.Options.UseTextOptions = true;
+            this.lblExport.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblExport.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.lblExport.Location = new System.Drawing.Point(36, 177);
+            this.lblExport.Name = "lblExport";
+            this.lblExport.Size = new System.Drawing.Size(45, 13);
+            this.lblExport.TabIndex = 2;
+            this.lblExport.Text = "Export";
             // 
             // imgBeforeSplit
             // 
@@ -1483,8 +1483,8 @@ namespace CB_BookletSplitter_3._3.Dialogs
             this.Controls.Add(this.tab);
             this.Controls.Add(this.imgAfterSplit);
             this.Controls.Add(this.imgBeforeSplit);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.lblExport);
+            this.Controls.Add(this.lblScan);
             this.Controls.Add(this.lblConnectorInfo);
             this.Controls.Add(this.imgBooklet);
             this.Controls.Add(this.btnActivate);
@@ -1592,8 +1592,8 @@ namespace CB_BookletSplitter_3._3.Dialogs
         private DevExpress.XtraEditors.CheckEdit chkResolution;
         private DevExpress.XtraEditors.CheckEdit chkInsertNext;
         private DevExpress.XtraEditors.LabelControl lblCoverSheet;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.LabelControl lblScan;
+        private DevExpress.XtraEditors.LabelControl lblExport;
         private System.Windows.Forms.PictureBox imgBeforeSplit;
         private System.Windows.Forms.PictureBox imgAfterSplit;
         private DevExpress.XtraEditors.PictureEdit tipImageList;
