@@ -228,7 +228,6 @@ namespace CB_BookletSplitter_3._3
                 setup.InsertNext = InsertNext;
                 setup.InsertBeforeMiddle = InsertBeforeMiddle;
                 setup.ShowSegments = ShowSegments;
-                setup.DeleteCover = DeleteCover;
 
                 setup.Connector = Connector;
                 setup.ConnectorSettings = ConnectorSettings;
