@@ -127,7 +127,7 @@ namespace CB_BookletSplitter_3._3.Dialogs
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "100 %")});
             this.radImage.Size = new System.Drawing.Size(99, 61);
             this.radImage.TabIndex = 7;
-            this.radImage.SelectedIndexChanged += new System.EventHandler(this.radImages_SelectedIndexChanged);
+            this.radImage.SelectedIndexChanged += new System.EventHandler(this.radImage_SelectedIndexChanged);
             // 
             // lblImage
             // 
@@ -278,17 +278,17 @@ namespace CB_BookletSplitter_3._3.Dialogs
             // Populate list of images
             foreach (string fileName in System.IO.Directory.GetFiles(m_ImageFolder, "*.tif.txt"))
             {
-                string sz;
+                string content;
                 using (System.IO.StreamReader sr = new System.IO.StreamReader(fileName))
                 {
-                    sz = string.Format("{0,10:#,0}", System.Convert.ToDouble(sr.ReadLine()));
+                    content = string.Format("{0,10:#,0}", System.Convert.ToDouble(sr.ReadLine()));
                 }
                 // Get path of image file.
-                string ss = fileName.Substring(0, fileName.Length - 4);
+                string imagePath = fileName.Substring(0, fileName.Length - 4);
 
                 // Add to list.
-                TreeListNode tnNode = lstImage.AppendNode(new object[] { sz }, -1);
-                tnNode.Tag = ss;
+                TreeListNode node = lstImage.AppendNode(new object[] { content }, -1);
+                node.Tag = imagePath;
             }
 
             // Work around bugs in TreeList class
@@ -339,7 +339,7 @@ namespace CB_BookletSplitter_3._3.Dialogs
             }
         }
 
-        private void radImages_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void radImage_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             switch (radImage.SelectedIndex)
             {
@@ -367,19 +367,19 @@ namespace CB_BookletSplitter_3._3.Dialogs
 
         private void lstImage_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
         {
-            int nLevel = 0;
-            int nColorLevel = 0;
+            int blankLevel = 0;
+            int contentLevel = 0;
             try
             {
-                nLevel = System.Convert.ToInt32(txtBlankLevel.Text);
-                nColorLevel = int.Parse(e.Node[0].ToString(), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
+                blankLevel = System.Convert.ToInt32(txtBlankLevel.Text);
+                contentLevel = int.Parse(e.Node[0].ToString(), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
             }
             catch (System.FormatException)
             { return; }
             catch (System.OverflowException)
             { return; }
 
-            if (nLevel >= nColorLevel)
+            if (blankLevel >= contentLevel)
             {
                 e.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
             }
