@@ -492,9 +492,9 @@ namespace CB_BookletSplitter_3._3
 			DeleteCoverPagesOfLastBook(bookBegins, dropCover);
 		}
 
-		/// <param name="tif">tif bitmap will be disposed but file_name shouldn't already exist.</param>
+		/// <param name="tif">tif bitmap will be disposed but the files in fileName shouldn't already exist.</param>
 		/// <param name="stamp">true: stamp the bitmap</param>
-		/// <param name="saveDeleteInfo">true: save the blank percent info in a txt file named 'tif.file_name[0].txt'</param>
+		/// <param name="saveDeleteInfo">true: save the blank percent info in a txt file named 'fileName[i].txt'</param>
 		private static void SplitHorizontal(Tiff tif, bool stamp, string[] fileName, bool[] saveDeleteInfo)
 		{
 			Bitmap bitmap = tif.Bitmap;
