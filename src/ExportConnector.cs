@@ -200,8 +200,6 @@ namespace CB_BookletSplitter_3._3
 			// The temp directory must be open before any document is split, because split images
 			// and their blank-level files are written there.
 			TempDirectory.Open(StringId, 889999999);
-			// StartBatch sets this again for each batch.
-			m_FirstOfBatch = true;
 			return m_SubConnector.StartRelease(exporters, indexFields, releaseData, licenseData);
 		}
 
