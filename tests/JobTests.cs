@@ -19,9 +19,6 @@ namespace BookletSplitter.Tests
 	/// <summary>One test a job of the connector, through the host stand-in where the host calls it.</summary>
 	public class JobTests
 	{
-		// Two duplex sheets of an eight-page booklet, as scanned.
-		private static readonly string[] Booklet = { "8|1", "2|7", "6|3", "4|5" };
-
 		[Fact]
 		public void SettingsRoundTripAndOlderVersionsLoad()
 		{
@@ -119,7 +116,7 @@ namespace BookletSplitter.Tests
 					writer.Write(folder);
 				settings.ConnectorSettings[settings.Connector] = stream.ToArray();
 			}
-			Scans.Export(settings, Scans.Batch(Booklet, new[] { "4|1", "2|3" }));
+			Scans.Export(settings, Scans.Batch(Scans.Booklet, new[] { "4|1", "2|3" }));
 
 			string[] files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal).ToArray();
 			Assert.Equal(new[] { "0001-0001.tif", "0001-0002.tif", "0001-0003.tif", "0001-0004.tif", "0001-0005.tif", "0001-0006.tif", "0001-0007.tif", "0001-0008.tif",
@@ -138,7 +135,7 @@ namespace BookletSplitter.Tests
 		[Fact]
 		public void ProductionExportThroughAMultipageConnectorRenumbersSheets()
 		{
-			Scans.Export(Scans.Settings(), Scans.Batch(Booklet));
+			Scans.Export(Scans.Settings(), Scans.Batch(Scans.Booklet));
 
 			List<RecordedPage> pages = Assert.Single(RecordingConnector.Documents);
 			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, pages.Select(page => page.Id));

@@ -10,8 +10,6 @@ namespace BookletSplitter.Tests
 	/// <summary>The rules the export rests on; each page is named by the number marked on it.</summary>
 	public class RuleTests
 	{
-		private static readonly string[] Booklet = { "8|1", "2|7", "6|3", "4|5" };
-
 		[Fact]
 		public void UnsplitImagesArePlacedByTheInsertOptions()
 		{
@@ -28,7 +26,7 @@ namespace BookletSplitter.Tests
 		[Fact]
 		public void EachCoverPageCanBeDeleted()
 		{
-			string batch = Scans.Batch(Booklet);
+			string batch = Scans.Batch(Scans.Booklet);
 			string[] expected = { "2,3,4,5,6,7,8", "1,3,4,5,6,7,8", "1,2,3,4,5,6,8", "1,2,3,4,5,6,7" };
 			for (int cover = 0; cover < 4; cover++)
 			{

@@ -17,6 +17,8 @@ namespace BookletSplitter.Tests
 	internal static class Scans
 	{
 		internal const int Dpi = 50;
+		// Two duplex sheets of an eight-page booklet, as scanned.
+		internal static readonly string[] Booklet = { "8|1", "2|7", "6|3", "4|5" };
 		internal static readonly string Root = Path.Combine(Path.GetTempPath(), "BookletSplitter.Tests");
 
 		static Scans()
